@@ -141,7 +141,7 @@ namespace OQOScreenRotate
             // 
             // tmrDelay
             // 
-            this.tmrDelay.Enabled = true;
+            this.tmrDelay.Enabled = false;
             this.tmrDelay.Interval = 1000;
             this.tmrDelay.Tick += new System.EventHandler(this.tmrDelay_Tick);
             // 
@@ -384,6 +384,7 @@ namespace OQOScreenRotate
             this.Text = "OQO Screen Rotator";
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.Load += new System.EventHandler(this.frmRotator_Load);
+            this.Resize += new System.EventHandler(this.frmRotator_Resize);
             this.mnuRotate.ResumeLayout(false);
             this.pnlRotator.ResumeLayout(false);
             this.pnlRotator.PerformLayout();
