@@ -49,6 +49,13 @@ namespace OQOScreenRotate
             {
                 components.Dispose();
             }
+            // Dispose suppresses the finalizer, so the sensor is released here as well. The tray
+            // icon is disposed here too, since not every runtime adds it to components.
+            if (disposing && !IsDisposed)
+            {
+                notifyIcon.Dispose();
+                OQOAccel.UninitializeAccelerometer();
+            }
             base.Dispose(disposing);
         }
 

@@ -78,7 +78,11 @@ namespace OQOScreenRotate
             catch (System.DllNotFoundException)
             {
                 MessageBox.Show("OQO Accelerometer interface dll not found.");
-                abortApplication();
+                // The message loop has not started, so Application.Exit would not end it. The tray
+                // icon is removed here, and nothing is left to uninitialize.
+                notifyIcon.Dispose();
+                GC.SuppressFinalize(this);
+                Environment.Exit(1);
             }
         }
 
@@ -149,8 +153,7 @@ namespace OQOScreenRotate
                 int val = Int32.Parse(txtThreshold.Text);
                 if (val < 200 || val > 900)
                     throw new Exception();
-                else
-                    Settings.Default.Threshold = val;
+                int threshold = val;
 
                 val = Int32.Parse(txtDelay.Text);
                 if (val < 300 || val > 5000)
@@ -158,6 +161,7 @@ namespace OQOScreenRotate
                 else
                     Settings.Default.Delay = val; 
 
+                Settings.Default.Threshold = threshold;
                 Settings.Default.UpsideDown = chkUpsideDown.Checked;
                 Settings.Default.Portrait1 = chkPortrait1.Checked;
                 Settings.Default.Portrait2 = chkPortrait2.Checked;
@@ -230,6 +234,7 @@ namespace OQOScreenRotate
                 btnLock.Text = "Unlock Rotation";
                 mnuLockRotation.Text = "Unlock Rotation";
                
+                notifyIcon.Icon.Dispose();
                 notifyIcon.Icon = new Icon(GetType(), "rotatedis.ico");
             }
             else
@@ -237,6 +242,7 @@ namespace OQOScreenRotate
                 tmrDelay.Start();
                 btnLock.Text = "Lock Rotation";
                 mnuLockRotation.Text = "Lock Rotation";                
+                notifyIcon.Icon.Dispose();
                 notifyIcon.Icon = new Icon(GetType(), "rotate.ico");
             }
         }
@@ -260,6 +266,11 @@ namespace OQOScreenRotate
                 parsePosition();
                 return;
             }
+
+            // The flag is cleared whether or not the orientation matched, so a change that was not
+            // held has to be detected again from the start. It is cleared first, since a message
+            // box below lets later ticks run while it is open.
+            readyToRotate = false;
 
             // The display mode is read again here because it may have changed outside this program
             // since the last tick.
@@ -333,10 +344,6 @@ namespace OQOScreenRotate
                 }
 
             }
-
-            // The flag is cleared whether or not the orientation matched, so a change that was not
-            // held has to be detected again from the start.
-            readyToRotate = false;
         }
 
         private void closeOQOScreenRotatorToolStripMenuItem_Click(object sender, EventArgs e)
