@@ -389,7 +389,7 @@ namespace OQOScreenRotate
                         if (Settings.Default.Portrait2)
                         {
                             newOrientation = NativeMethods.DMDO_90;
-                            mouseVal = Convert.ToByte(3);
+                            mouseVal = 3;
                         }
                     }
                     else //Portrait 1
@@ -397,7 +397,7 @@ namespace OQOScreenRotate
                         if (Settings.Default.Portrait1)
                         {
                             newOrientation = NativeMethods.DMDO_270;
-                            mouseVal = Convert.ToByte(1);
+                            mouseVal = 1;
                         }
                     }
                 }
@@ -408,13 +408,13 @@ namespace OQOScreenRotate
                         if (Settings.Default.UpsideDown)
                         {
                             newOrientation = NativeMethods.DMDO_180;
-                            mouseVal = Convert.ToByte(2);
+                            mouseVal = 2;
                         }
                     }
                     else
                     {
                         newOrientation = NativeMethods.DMDO_DEFAULT;
-                        mouseVal = Convert.ToByte(0);
+                        mouseVal = 0;
                     }
                 }
             }
